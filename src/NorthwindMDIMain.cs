@@ -527,6 +527,8 @@ namespace Northwind
 
                 // load the data in the same order that you wrote it
                 Size = new Size (reader.ReadInt32 (), reader.ReadInt32 ());
+                // Mono centres a CenterScreen form after Load, over the saved location
+                StartPosition = FormStartPosition.Manual;
                 Location = new Point (reader.ReadInt32 (), reader.ReadInt32 ());
 
                 // close the file and store
