@@ -34,7 +34,12 @@ namespace Northwind
 
 		public DataSet RetrieveCustomer (string customerID)
 		{
-			return null;
+			return Retrieve ("SELECT * FROM Customers WHERE CustomerID = @CustomerID", "Customers", new NpgsqlParameter ("CustomerID", customerID));
+		}
+
+		public DataSet RetrieveCustomers ()
+		{
+			return Retrieve ("SELECT CustomerID, CompanyName FROM Customers ORDER BY CompanyName", "Customers");
 		}
 
 		public DataSet RetrieveDashboard ()

@@ -21,7 +21,6 @@ namespace Northwind
 			this.dgDashboard = new System.Windows.Forms.DataGrid ();
 			this.dgDashboard.DataMember = "";
 			this.dgDashboard.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dgDashboard.ReadOnly = true;
 			this.ClientSize = new System.Drawing.Size (420, 120);
 			this.Controls.Add (this.dgDashboard);
 			this.Name = "frmDashboard";
