@@ -42,6 +42,26 @@ namespace Northwind
 			return Retrieve ("SELECT CustomerID, CompanyName FROM Customers ORDER BY CompanyName", "Customers");
 		}
 
+		public DataSet RetrieveEmployees ()
+		{
+			return Retrieve ("SELECT * FROM Employees ORDER BY EmployeeID", "Employees");
+		}
+
+		public DataSet RetrieveOrders ()
+		{
+			return Retrieve ("SELECT * FROM Orders ORDER BY OrderID", "Orders");
+		}
+
+		public DataSet RetrieveProducts ()
+		{
+			return Retrieve ("SELECT * FROM Products ORDER BY ProductID", "Products");
+		}
+
+		public DataSet RetrieveRegions ()
+		{
+			return Retrieve ("SELECT * FROM Region ORDER BY RegionID", "Region");
+		}
+
 		public DataSet RetrieveDashboard ()
 		{
 			return Retrieve ("SELECT (SELECT count(*) FROM Customers) AS Customers, (SELECT count(*) FROM Orders) AS Orders, " +
