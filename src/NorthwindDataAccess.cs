@@ -62,6 +62,18 @@ namespace Northwind
 			return Retrieve ("SELECT * FROM Region ORDER BY RegionID", "Region");
 		}
 
+		public void InsertCustomer (string customerID, string companyName)
+		{
+			using (NpgsqlConnection conn = Connect ())
+			{
+				NpgsqlCommand command = new NpgsqlCommand ("INSERT INTO Customers (CustomerID, CompanyName) VALUES (@CustomerID, @CompanyName)", conn);
+				command.Parameters.AddWithValue ("CustomerID", customerID);
+				command.Parameters.AddWithValue ("CompanyName", companyName);
+				conn.Open ();
+				command.ExecuteNonQuery ();
+			}
+		}
+
 		public DataSet RetrieveDashboard ()
 		{
 			return Retrieve ("SELECT (SELECT count(*) FROM Customers) AS Customers, (SELECT count(*) FROM Orders) AS Orders, " +
