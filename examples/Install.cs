@@ -9,7 +9,8 @@ class Install
 	{
 		Northwind.ProjectInstaller installer = new Northwind.ProjectInstaller ();
 		installer.Context = new InstallContext ();
-		installer.Context.Parameters ["ServerName"] = args [0].Substring ("/ServerName=".Length);
+		if (args.Length > 0)
+			installer.Context.Parameters ["ServerName"] = args [0].Substring ("/ServerName=".Length);
 		installer.Install (new Hashtable ());
 	}
 }

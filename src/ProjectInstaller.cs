@@ -51,9 +51,9 @@ namespace Northwind
         private void UpdateConfigFile (String ServerName)
         {
             // validate input
-            if (String.Empty == ServerName)
+            if (String.IsNullOrEmpty (ServerName))
             {
-                // An empty ServerName stops the install with InstallException before the config
+                // A missing or empty ServerName stops the install with InstallException before the config
                 // file is touched.
                 throw new InstallException ("ServerName not specified");
             }

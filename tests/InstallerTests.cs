@@ -45,6 +45,8 @@ namespace Northwind.Tests
 			{
 				Assert.Equal ("ServerName not specified", Assert.Throws<InstallException> (() => Install ("")).Message);
 				Assert.Equal (config, File.ReadAllText (configFile));
+				Assert.Equal ("ServerName not specified", Assert.Throws<InstallException> (() => Install (null)).Message);
+				Assert.Equal (config, File.ReadAllText (configFile));
 
 				File.WriteAllText (configFile, config.Replace ("key=\"ConnectionString\"", "key=\"Other\""));
 				Assert.Throws<InstallException> (() => Install ("DBHOST"));
