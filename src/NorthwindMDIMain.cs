@@ -515,10 +515,11 @@ namespace Northwind
             // Only FileNotFoundException is swallowed, so with no saved file the form keeps its
             // designer size and centred start position. Any other failure reaches the catch in
             // NorthwindMDIMain_Load.
+            IsolatedStorageFile isolatedStore = null;
             try
             {
                 // read the saved data from the isolated store
-                IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetStore (IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+                isolatedStore = IsolatedStorageFile.GetStore (IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
                 IsolatedStorageFileStream fileStreamIn = new IsolatedStorageFileStream ("Settings.isf", FileMode.Open, isolatedStore);
                 // The file holds four Int32 values, 16 bytes in all, in the order
                 // WriteUserPreferences writes them: width, height, X, Y. Changing the order or
@@ -537,6 +538,7 @@ namespace Northwind
             }
             catch (System.IO.FileNotFoundException)
             {
+                if (isolatedStore != null) isolatedStore.Close ();
             }
         }
 
@@ -549,11 +551,12 @@ namespace Northwind
             IsolatedStorageFileStream fileStreamOut = new IsolatedStorageFileStream ("Settings.isf", FileMode.OpenOrCreate, isolatedStore);
             BinaryWriter writer = new BinaryWriter (fileStreamOut);
 
-            // write the size and location to the file
-            writer.Write (Size.Width);
-            writer.Write (Size.Height);
-            writer.Write (Location.X);
-            writer.Write (Location.Y);
+            // write the size and location to the file, a minimized window's from before it was minimized
+            Rectangle bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            writer.Write (bounds.Width);
+            writer.Write (bounds.Height);
+            writer.Write (bounds.X);
+            writer.Write (bounds.Y);
             writer.Flush ();
 
             // close the file and the store
