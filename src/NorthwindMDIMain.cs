@@ -12,7 +12,7 @@ namespace Northwind
 	/// </summary>
 	public class NorthwindMDIMain : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.MenuItem menuItem6;
+		private System.Windows.Forms.MenuItem miFSeparator;
 		private System.Windows.Forms.MenuItem miFile;
 		private System.Windows.Forms.MenuItem miFCustomers;
 		private System.Windows.Forms.MenuItem miFEmployees;
@@ -81,7 +81,7 @@ namespace Northwind
 			this.miFCommonDialogs = new System.Windows.Forms.MenuItem();
 			this.miFEvenMoreControls = new System.Windows.Forms.MenuItem();
 			this.miFArrays = new System.Windows.Forms.MenuItem();
-			this.menuItem6 = new System.Windows.Forms.MenuItem();
+			this.miFSeparator = new System.Windows.Forms.MenuItem();
 			this.miFExit = new System.Windows.Forms.MenuItem();
 			this.miWindow = new System.Windows.Forms.MenuItem();
 			this.miWTileVertical = new System.Windows.Forms.MenuItem();
@@ -109,7 +109,7 @@ namespace Northwind
 																				   this.miFRegionView,
 																				   this.miFImportFile,
 																				   this.miFBeautyTips,
-																				   this.menuItem6,
+																				   this.miFSeparator,
 																				   this.miFExit});
 			this.miFile.Text = "&File";
 			// 
@@ -189,10 +189,10 @@ namespace Northwind
 			this.miFArrays.Text = "Arrays";
 			this.miFArrays.Click += new System.EventHandler(this.miFBArrays_Click);
 			// 
-			// menuItem6
+			// miFSeparator
 			// 
-			this.menuItem6.Index = 8;
-			this.menuItem6.Text = "-";
+			this.miFSeparator.Index = 8;
+			this.miFSeparator.Text = "-";
 			// 
 			// miFExit
 			// 
