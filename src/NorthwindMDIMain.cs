@@ -479,7 +479,7 @@ namespace Northwind
             System.Xml.XmlNode xmlNode = xmlNodeSection.SelectSingleNode ("DisplayBeautyTips");
 
             // read the element containing custom attributes
-            miFBeautyTips.Visible = Boolean.Parse (((System.Xml.XmlNode) xmlNode.Attributes ["Visible"]).InnerText);
+            miFBeautyTips.Visible = Boolean.Parse (xmlNode.Attributes ["Visible"].InnerText);
 
             // The Text and Visible values from each entry override the designer settings for that
             // item.
@@ -488,7 +488,7 @@ namespace Northwind
                 MenuItem menuItem = null;
                 // Only these four names are mapped to menu fields, so a new demo item needs its
                 // own case here.
-                switch (((System.Xml.XmlNode) xmlNodeBeautyTip.Attributes ["MenuItem"]).InnerText)
+                switch (xmlNodeBeautyTip.Attributes ["MenuItem"].InnerText)
                 {
                     case "miFBeautifulForm":
                         menuItem = miFBeautifulForm;
@@ -505,8 +505,8 @@ namespace Northwind
                 }
 
                 // modify those menu items visible property and text limitation based on the xml
-                menuItem.Text = ((System.Xml.XmlNode) xmlNodeBeautyTip.Attributes ["Text"]).InnerText;
-                menuItem.Visible = Boolean.Parse (((System.Xml.XmlNode) xmlNodeBeautyTip.Attributes ["Visible"]).InnerText);
+                menuItem.Text = xmlNodeBeautyTip.Attributes ["Text"].InnerText;
+                menuItem.Visible = Boolean.Parse (xmlNodeBeautyTip.Attributes ["Visible"].InnerText);
             }
         }
 
